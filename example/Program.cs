@@ -70,7 +70,6 @@ public static class Program
 
         zombie._FirstPanel = Child("_FirstPanel", canvas);
         zombie._Text0 = Label("_Text0", zombie._FirstPanel).gameObject;
-        Label("_Text0 child", zombie._Text0);
         zombie._Btm001 = LabelledButton("_Btm001", zombie._FirstPanel);
         zombie._Btm002 = LabelledButton("_Btm002", zombie._FirstPanel);
 

@@ -274,6 +274,7 @@ public class ZombieScript : MonoBehaviour
             _SelectMeaingLag(_LanguageID_Meaning);
         }
 
+        Social.localUser.Authenticate(ProcessAuthentication);
         RequestInterstitial();
         _InitLevel();
         RequestBanner();
@@ -518,33 +519,31 @@ public class ZombieScript : MonoBehaviour
         }
         else if (_LanguageID_Main == 0 && _LanguageID_Meaning == 3)
         {
-            // For some pairs the prompt text is written to child 0 of _Text0 rather than to _Text0
-            // itself, so both objects need a Text component.
-            _Text0.transform.GetChild(0).gameObject.GetComponent<Text>().text = "พร้อมรึยัง ?";
+            _Text0.GetComponent<Text>().text = "พร้อมรึยัง ?";
             _Btm001.transform.GetChild(0).gameObject.GetComponent<Text>().text = "是";
             _Btm002.transform.GetChild(0).gameObject.GetComponent<Text>().text = "不";
         }
         else if (_LanguageID_Main == 3 && _LanguageID_Meaning == 0)
         {
-            _Text0.transform.GetChild(0).gameObject.GetComponent<Text>().text = "你准备好了吗 ？";
+            _Text0.GetComponent<Text>().text = "你准备好了吗 ？";
             _Btm001.transform.GetChild(0).gameObject.GetComponent<Text>().text = "ใช่";
             _Btm002.transform.GetChild(0).gameObject.GetComponent<Text>().text = "ไม่";
         }
         else if (_LanguageID_Main == 2 && _LanguageID_Meaning == 1)
         {
-            _Text0.transform.GetChild(0).gameObject.GetComponent<Text>().text = "Are you Ready ?";
+            _Text0.GetComponent<Text>().text = "Are you Ready ?";
             _Btm001.transform.GetChild(0).gameObject.GetComponent<Text>().text = "はい";
             _Btm002.transform.GetChild(0).gameObject.GetComponent<Text>().text = "ない";
         }
         else if (_LanguageID_Main == 1 && _LanguageID_Meaning == 2)
         {
-            _Text0.transform.GetChild(0).gameObject.GetComponent<Text>().text = "あなたは準備ができていますか？";
+            _Text0.GetComponent<Text>().text = "あなたは準備ができていますか？";
             _Btm001.transform.GetChild(0).gameObject.GetComponent<Text>().text = "Yes";
             _Btm002.transform.GetChild(0).gameObject.GetComponent<Text>().text = "No";
         }
         else if (_LanguageID_Main == 2 && _LanguageID_Meaning == 3)
         {
-            _Text0.transform.GetChild(0).gameObject.GetComponent<Text>().text = "Are you Ready ?";
+            _Text0.GetComponent<Text>().text = "Are you Ready ?";
             _Btm001.transform.GetChild(0).gameObject.GetComponent<Text>().text = "是";
             _Btm002.transform.GetChild(0).gameObject.GetComponent<Text>().text = "不";
         }
@@ -2101,8 +2100,8 @@ public class ZombieScript : MonoBehaviour
                 break;
         }
 
-        // One row per entry. Child 0 and child 1 are the two columns of the row, and which
-        // language goes in each depends on the pair below.
+        // One row per entry. Child 0 and child 1 are the two columns of the row: the main
+        // language in child 0 and the meaning in child 1, for every pair below.
         foreach (var item in _StoreListCatagoly)
         {
             var temp = Instantiate(_WordCatalog,
@@ -2145,8 +2144,8 @@ public class ZombieScript : MonoBehaviour
             }
             else if (_LanguageID_Main == 2 && _LanguageID_Meaning == 1)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
             }
             else if (_LanguageID_Main == 1 && _LanguageID_Meaning == 2)
             {
@@ -2195,8 +2194,8 @@ public class ZombieScript : MonoBehaviour
             }
             else if (_LanguageID_Main == 4 && _LanguageID_Meaning == 1)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
 
             }
             else if (_LanguageID_Main == 2 && _LanguageID_Meaning == 4)

@@ -75,6 +75,11 @@ public class GameTests
         return output.ToString();
     }
 
+    static string Word(ZombieScript._DataStore entry, int language)
+    {
+        return new[] { entry._CorrectThai, entry._CorrectJap, entry._CorrectEnglish, entry._CorrectChainese, entry._CorrectEs }[language];
+    }
+
     static int Zombies()
     {
         return GameObject.FindGameObjectsWithTag("Enemy").Length;
@@ -85,6 +90,7 @@ public class GameTests
     {
         var zombie = Load();
         Assert.True(zombie._Change.activeSelf);
+        Assert.True(Social.localUser.authenticated);
         Program.RunFrames(1.3f);
         Assert.False(zombie._WhatNew.activeSelf);
         Program.RunFrames(0.2f);
@@ -379,10 +385,15 @@ public class GameTests
     }
 
     [Fact]
-    public void Job16_TheLeaderboardIsShown()
+    public void Job16_ABeatenEndlessScoreReachesItsLeaderboard()
     {
-        var zombie = Load();
-        Assert.Contains("Leaderboards:", Output(zombie._Leaderboard));
+        var zombie = Pair(2, 0);
+        zombie._ReselectedLevel(999);
+        zombie._StartGame();
+        Answer(zombie, true);
+        Answer(zombie, false);
+        Program.RunFrames(2.1f);
+        Assert.Contains("LEADERBOARD_ID_TH_EN: 1", Output(zombie._Leaderboard));
     }
 
     [Fact]
@@ -400,6 +411,47 @@ public class GameTests
         Program.RunFrames(3.1f);
         Assert.Equal(1, Zombies());
         Assert.True(spawned[0].transform.position.x < zombie._ZombieHole.transform.position.x - 100);
+    }
+
+    [Fact]
+    public void EveryPairWritesItsReadyPromptToText0()
+    {
+        var zombie = Pair(2, 0);
+        zombie._ReselectedLevel(0);
+        zombie._SelectMainLag(3);
+        zombie._ReselectedLevel(0);
+        Assert.Equal("你准备好了吗 ？", zombie._Text0.GetComponent<Text>().text);
+        for (int main = 0; main < 5; main++)
+        {
+            for (int meaning = 0; meaning < 5; meaning++)
+            {
+                if (main != meaning)
+                {
+                    zombie = Pair(main, meaning);
+                    zombie._ReselectedLevel(0);
+                    Assert.NotEqual("", zombie._Text0.GetComponent<Text>().text);
+                }
+            }
+        }
+    }
+
+    [Fact]
+    public void EveryPairsCatalogShowsTheMainLanguageThenTheMeaning()
+    {
+        for (int main = 0; main < 5; main++)
+        {
+            for (int meaning = 0; meaning < 5; meaning++)
+            {
+                if (main != meaning)
+                {
+                    var zombie = Pair(main, meaning);
+                    zombie._Help(2);
+                    var row = zombie._ContantCatalog.transform.GetChild(0);
+                    Assert.Equal(Word(zombie._Adjective[0], main), row.GetChild(0).gameObject.GetComponent<Text>().text);
+                    Assert.Equal(Word(zombie._Adjective[0], meaning), row.GetChild(1).gameObject.GetComponent<Text>().text);
+                }
+            }
+        }
     }
 
     [Fact]

@@ -255,11 +255,9 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x, y, z, w;
-
         public static Quaternion identity
         {
-            get { return new Quaternion { w = 1 }; }
+            get { return new Quaternion(); }
         }
     }
 
