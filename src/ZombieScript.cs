@@ -814,7 +814,7 @@ public class ZombieScript : MonoBehaviour
                 _TempList.Add(item);
             }
 
-            foreach (var item in _Vegetables)
+            foreach (var item in _Color)
             {
                 _TempList.Add(item);
             }
@@ -1129,7 +1129,7 @@ public class ZombieScript : MonoBehaviour
                     _TempList.Add(item);
                 }
 
-                foreach (var item in _Vegetables)
+                foreach (var item in _Color)
                 {
                     _TempList.Add(item);
                 }

@@ -40,11 +40,6 @@ public class GameTests
     /// </summary>
     static void Answer(ZombieScript zombie, bool right)
     {
-        // Endless mode pools _Vegetables twice, so both buttons can show the same meaning: deal again.
-        while (Label(zombie._LeftBtm) == Label(zombie._RightBtm))
-        {
-            zombie._GenarateWord();
-        }
         var leftIsRight = Label(zombie._LeftBtm) == zombie._CorrectMeaning.text;
         (leftIsRight == right ? zombie._LeftBtm : zombie._RightBtm).GetComponent<Button>().onClick.Invoke();
     }
