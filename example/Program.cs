@@ -178,7 +178,14 @@ public static class Program
         var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 1 && (words[0] == "left" || words[0] == "right"))
         {
-            (words[0] == "left" ? zombie._LeftBtm : zombie._RightBtm).GetComponent<Button>().onClick.Invoke();
+            var button = words[0] == "left" ? zombie._LeftBtm : zombie._RightBtm;
+            if (!button.activeInHierarchy)
+            {
+                // As in Unity, a button on a hidden panel can't be clicked.
+                Console.WriteLine("Not on screen: " + line);
+                return;
+            }
+            button.GetComponent<Button>().onClick.Invoke();
             return;
         }
         var handler = words.Length == 0 ? null : typeof(ZombieScript).GetMethod(words[0],

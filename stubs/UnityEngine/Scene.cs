@@ -121,6 +121,11 @@ namespace UnityEngine
 
         public bool activeSelf { get; private set; } = true;
 
+        public bool activeInHierarchy
+        {
+            get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
+
         public void SetActive(bool value)
         {
             activeSelf = value;
