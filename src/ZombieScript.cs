@@ -945,10 +945,10 @@ public class ZombieScript : MonoBehaviour
         // frozen until a wrong answer speeds them up.
         _ZombieHole.GetComponent<HoldSpawnZombie>().enabled = true;
         _GenarateWord();
-        GameObject[] GenarateZombie = GameObject.FindGameObjectsWithTag("Enemy");
-        for (int i=0;i<GenarateZombie.Length;i++)
+        GameObject[] zombies = GameObject.FindGameObjectsWithTag("Enemy");
+        for (int i=0;i<zombies.Length;i++)
         {
-            GenarateZombie[i].GetComponent<LittleZombieController>().CurrentHorizontalSpeed = 0;
+            zombies[i].GetComponent<LittleZombieController>().CurrentHorizontalSpeed = 0;
         }
     }
 
@@ -1056,13 +1056,13 @@ public class ZombieScript : MonoBehaviour
                 // The spawner is turned off and live zombies are destroyed so nothing attacks
                 // behind the win panel.
                 _ZombieHole.GetComponent<HoldSpawnZombie>().enabled = false;
-                GameObject[] Zombie = GameObject.FindGameObjectsWithTag("Enemy");
+                GameObject[] zombies = GameObject.FindGameObjectsWithTag("Enemy");
 
 
 
-                for (int i = 0; i < Zombie.Length; i++)
+                for (int i = 0; i < zombies.Length; i++)
                 {
-                    Destroy(Zombie[i]);
+                    Destroy(zombies[i]);
                 }
 
                 _ShowAd();
@@ -1411,7 +1411,7 @@ public class ZombieScript : MonoBehaviour
     /// Handler for the correct button: attack, update the score, then deal the next word. The
     /// argument is not read.
     /// </summary>
-    public void _Correct(GameObject i)
+    public void _Correct(GameObject button)
     {
         Debug.Log("Correct");
         _Player.GetComponent<CharacterWeaponController>().Attack();
@@ -1439,7 +1439,7 @@ public class ZombieScript : MonoBehaviour
     /// <summary>
     /// Handler for the wrong button. It triggers the game over once; the argument is not read.
     /// </summary>
-    public void _NoCorrect(GameObject i)
+    public void _NoCorrect(GameObject button)
     {
         _BG.SetActive(false);
         // The _isDead guard keeps further clicks from replaying the death, the ad and the score
@@ -1450,12 +1450,12 @@ public class ZombieScript : MonoBehaviour
 
 
             Debug.Log("No Correct");
-            GameObject[] GenarateZombie = GameObject.FindGameObjectsWithTag("Enemy");
-            for (int j = 0; j < GenarateZombie.Length; j++)
+            GameObject[] zombies = GameObject.FindGameObjectsWithTag("Enemy");
+            for (int j = 0; j < zombies.Length; j++)
             {
                 // Zombies start frozen at speed 0, so adding 50 gets them moving toward the dead
                 // player.
-                GenarateZombie[j].GetComponent<LittleZombieController>().CurrentHorizontalSpeed += 50;
+                zombies[j].GetComponent<LittleZombieController>().CurrentHorizontalSpeed += 50;
             }
             _Player.GetComponent<Tommy>().ActionDead();
             _ZombieHole.GetComponent<HoldSpawnZombie>().enabled = false;
@@ -1661,10 +1661,10 @@ public class ZombieScript : MonoBehaviour
         {
             Destroy(child.gameObject);
         }
-        GameObject[] Zombie = GameObject.FindGameObjectsWithTag("Enemy");
-        for (int i = 0; i < Zombie.Length; i++)
+        GameObject[] zombies = GameObject.FindGameObjectsWithTag("Enemy");
+        for (int i = 0; i < zombies.Length; i++)
         {
-            Destroy(Zombie[i]);
+            Destroy(zombies[i]);
         }
         _NewHighScore.SetActive(false);
         _Respwan();
@@ -1678,10 +1678,10 @@ public class ZombieScript : MonoBehaviour
         {
             Destroy(child.gameObject);
         }
-        GameObject[] Zombie = GameObject.FindGameObjectsWithTag("Enemy");
-        for (int i = 0; i < Zombie.Length; i++)
+        GameObject[] zombies = GameObject.FindGameObjectsWithTag("Enemy");
+        for (int i = 0; i < zombies.Length; i++)
         {
-            Destroy(Zombie[i]);
+            Destroy(zombies[i]);
         }
     }
     /// <summary>
@@ -1864,7 +1864,7 @@ public class ZombieScript : MonoBehaviour
     /// <summary>
     /// Sets the flag that _ShowBanner checks before showing the banner.
     /// </summary>
-    private void HandleEventHandler1(object sender, EventArgs e)
+    private void HandleBannerLoaded(object sender, EventArgs e)
     {
         _BannerIsLoad = true;
         Debug.Log("Banner is load");
@@ -1974,10 +1974,10 @@ public class ZombieScript : MonoBehaviour
     }
 
     /// <summary>
-    /// The parameter shadows the field of the same name; only the argument picks the list. The old
-    /// catalog rows are removed before new ones are added.
+    /// Opens the word list for the category with id i. The old catalog rows are removed before new
+    /// ones are added.
     /// </summary>
-    public void _Help(int _SelectLevel_Id)
+    public void _Help(int i)
     {
         foreach (Transform child in _ContantCatalog.transform)
         {
@@ -1985,7 +1985,7 @@ public class ZombieScript : MonoBehaviour
         }
 
         // An id with no case, including 999, keeps whichever list was shown last.
-        switch (_SelectLevel_Id)
+        switch (i)
         {
             case 0:
                 _StoreListCatagoly = _Color;
@@ -2104,119 +2104,119 @@ public class ZombieScript : MonoBehaviour
         // language in child 0 and the meaning in child 1, for every pair below.
         foreach (var item in _StoreListCatagoly)
         {
-            var temp = Instantiate(_WordCatalog,
+            var row = Instantiate(_WordCatalog,
                                       Vector2.zero, Quaternion.identity);
 
             // Setting the parent keeps the world position, so the scale is reset afterwards to
             // stop the row from taking on the content object's scale.
-            temp.transform.parent = _ContantCatalog.transform;
-            temp.transform.localScale = new Vector3(1, 1, 1);
+            row.transform.parent = _ContantCatalog.transform;
+            row.transform.localScale = new Vector3(1, 1, 1);
             if (_LanguageID_Main == 0 && _LanguageID_Meaning == 1)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
             }
            
             if (_LanguageID_Main == 1 && _LanguageID_Meaning == 0)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectThai;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectThai;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
             }
             else if (_LanguageID_Main == 0 && _LanguageID_Meaning == 2)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
             }
             else if (_LanguageID_Main == 2 && _LanguageID_Meaning == 0)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectThai;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectThai;
             }
             else if (_LanguageID_Main == 0 && _LanguageID_Meaning == 3)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectChainese;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectChainese;
             }
             else if (_LanguageID_Main == 3 && _LanguageID_Meaning == 0)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectThai;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectChainese;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectThai;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectChainese;
             }
             else if (_LanguageID_Main == 2 && _LanguageID_Meaning == 1)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
             }
             else if (_LanguageID_Main == 1 && _LanguageID_Meaning == 2)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
             }
             else if (_LanguageID_Main == 2 && _LanguageID_Meaning == 3)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectChainese;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectChainese;
             }
             else if (_LanguageID_Main == 3 && _LanguageID_Meaning == 2)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectChainese;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectChainese;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
             }
             else if (_LanguageID_Main == 3 && _LanguageID_Meaning == 1)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectChainese;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectChainese;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
 
             }
             else if (_LanguageID_Main == 1 && _LanguageID_Meaning == 3)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectChainese;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectChainese;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
 
             }
 
             else if (_LanguageID_Main == 0 && _LanguageID_Meaning == 4)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
             }
             else if (_LanguageID_Main == 4 && _LanguageID_Meaning == 0)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectThai;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectThai;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
             }
 
             else if (_LanguageID_Main == 1 && _LanguageID_Meaning == 4)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
 
             }
             else if (_LanguageID_Main == 4 && _LanguageID_Meaning == 1)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectJap;
 
             }
             else if (_LanguageID_Main == 2 && _LanguageID_Meaning == 4)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
             }
             else if (_LanguageID_Main == 4 && _LanguageID_Meaning == 2)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEnglish;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
             }
             else if (_LanguageID_Main == 3 && _LanguageID_Meaning == 4)
             {
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectChainese;
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectChainese;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectEs;
             }
             else if (_LanguageID_Main == 4 && _LanguageID_Meaning == 3)
             {
-                temp.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectChainese;
-                temp.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
+                row.transform.GetChild(1).gameObject.GetComponent<Text>().text = item._CorrectChainese;
+                row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectEs;
             }
         }
     }
