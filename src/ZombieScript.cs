@@ -934,11 +934,9 @@ public class ZombieScript : MonoBehaviour
 
         // The player is parented under the object named "LevelContant". _DestoryLevelObject and
         // _BackToMenu clear that object's children, which removes the player between rounds.
-        var player = Instantiate(_PrefabPlayer,
+        _Player = Instantiate(_PrefabPlayer,
             SpwanPoint.transform.position, _PrefabPlayer.transform.rotation,  
             GameObject.Find("LevelContant").transform);
-
-        _Player = player;
 
 
         // The spawner is enabled before the first word is dealt. Zombies already present are
@@ -1242,8 +1240,7 @@ public class ZombieScript : MonoBehaviour
         }
 
         // 0 puts the answer on the left button, 1 puts it on the right.
-        var rand = UnityEngine.Random.Range(0, 2);
-        if (rand == 0)       // Left Btm is correct    ใบ้
+        if (UnityEngine.Random.Range(0, 2) == 0)       // Left Btm is correct    ใบ้
 
         {
             // The answer index is picked before removal. The word and the correct meaning are both
@@ -1710,8 +1707,8 @@ public class ZombieScript : MonoBehaviour
             case 0:
                 // Font sizes differ per script. Languages whose case sets no size keep the size
                 // left by the last selection that did set one.
-                _Word.GetComponent<Text>().font = _ThaiFont;
-                _Word.GetComponent<Text>().fontSize = 200;
+                _Word.font = _ThaiFont;
+                _Word.fontSize = 200;
                 _MainLagBtm.text = "Thai";
                 _CorrectWord.font = _ThaiFont;
                 _CorrectWord.fontSize = 300;
@@ -1721,8 +1718,8 @@ public class ZombieScript : MonoBehaviour
                 _CalMiniTitle02.text = "Thai";
                 break;
             case 1:
-                _Word.GetComponent<Text>().font = _JapFont;
-                _Word.GetComponent<Text>().fontSize = 64;
+                _Word.font = _JapFont;
+                _Word.fontSize = 64;
                 _MainLagBtm.text = "Japan";
                 _MiniTitle.text = "Japan";
                 _MiniTitle02.text = "Japan";
@@ -1731,17 +1728,17 @@ public class ZombieScript : MonoBehaviour
                 _CorrectWord.font = _JapFont;
                 break;
             case 2:
-                _Word.GetComponent<Text>().font = _EnglishFont;
+                _Word.font = _EnglishFont;
                 _MainLagBtm.text = "English";
                 _MiniTitle.text = "English";
                 _MiniTitle02.text = "English";
                 _CalMiniTitle.text = "English";
                 _CalMiniTitle02.text = "English";
-                _Word.GetComponent<Text>().fontSize = 100;
+                _Word.fontSize = 100;
                 _CorrectWord.font = _EnglishFont;
                 break;
             case 3:
-                _Word.GetComponent<Text>().font = _ChinaFont;
+                _Word.font = _ChinaFont;
                 _MainLagBtm.text = "Chinese";
                 _MiniTitle.text = "Chinese";
                 _MiniTitle02.text = "Chinese";
@@ -1751,7 +1748,7 @@ public class ZombieScript : MonoBehaviour
                 break;
             case 4:
                 // Spanish uses the Chinese font asset here, and again for the meaning side below.
-                _Word.GetComponent<Text>().font = _ChinaFont;
+                _Word.font = _ChinaFont;
                 _MainLagBtm.text = "Spanish";
                 _MiniTitle.text = "Spanish";
                 _MiniTitle02.text = "Spanish";
@@ -2110,7 +2107,7 @@ public class ZombieScript : MonoBehaviour
             // Setting the parent keeps the world position, so the scale is reset afterwards to
             // stop the row from taking on the content object's scale.
             row.transform.parent = _ContantCatalog.transform;
-            row.transform.localScale = new Vector3(1, 1, 1);
+            row.transform.localScale = Vector3.one;
             if (_LanguageID_Main == 0 && _LanguageID_Meaning == 1)
             {
                 row.transform.GetChild(0).gameObject.GetComponent<Text>().text = item._CorrectThai;

@@ -183,7 +183,7 @@ namespace UnityEngine
     {
         public Vector3 position;
         public Quaternion rotation;
-        public Vector3 localScale = new Vector3(1, 1, 1);
+        public Vector3 localScale = Vector3.one;
         internal List<Transform> children = new List<Transform>();
         Transform _parent;
 
@@ -255,6 +255,11 @@ namespace UnityEngine
             this.x = x;
             this.y = y;
             this.z = z;
+        }
+
+        public static Vector3 one
+        {
+            get { return new Vector3(1, 1, 1); }
         }
     }
 
