@@ -9,8 +9,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The jobs of ../shared/JOBS.md, each run from the start through the example's scene and
-/// ZombieScript's own handlers, then the rules they rest on.
+/// Each of the game's jobs, run from the start through the example's scene and ZombieScript's own
+/// handlers, then the rules they rest on.
 /// </summary>
 public class GameTests
 {
@@ -81,7 +81,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job01_FirstRunOpensThePickerAndWhatsNewAfterASecondAndAHalf()
+    public void FirstRunOpensThePickerAndWhatsNewAfterASecondAndAHalf()
     {
         var zombie = Load();
         Assert.True(zombie._Change.activeSelf);
@@ -93,7 +93,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job01And07_ASavedPairIsAppliedWithItsClearedMarkersAtTheNextStart()
+    public void ASavedPairIsAppliedWithItsClearedMarkersAtTheNextStart()
     {
         var prefs = Path.GetTempFileName();
         Clear(Pair(2, 0, prefs), 5);
@@ -108,7 +108,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job02_MainLanguageSetsTheWordFontTitlesAndDisablesThatMeaningButton()
+    public void MainLanguageSetsTheWordFontTitlesAndDisablesThatMeaningButton()
     {
         var zombie = Load();
         zombie._SelectMainLag(1);
@@ -125,7 +125,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job03_MeaningLanguageSetsTheAnswerFontsTitlesAndDisablesThatMainButton()
+    public void MeaningLanguageSetsTheAnswerFontsTitlesAndDisablesThatMainButton()
     {
         var zombie = Load();
         zombie._SelectMeaingLag(3);
@@ -142,7 +142,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job04_NoChoiceDefaultsToEnglishWordsWithThaiMeaningsAndRefreshesMarkers()
+    public void NoChoiceDefaultsToEnglishWordsWithThaiMeaningsAndRefreshesMarkers()
     {
         var zombie = Load();
         zombie._LevelClear_TH_EG[3] = true;
@@ -158,7 +158,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job05_StartingACategoryShowsThePromptSpawnsThePlayerAndDealsAWord()
+    public void StartingACategoryShowsThePromptSpawnsThePlayerAndDealsAWord()
     {
         var zombie = Pair(2, 0);
         zombie._ReselectedLevel(1);
@@ -183,7 +183,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job06_ARightAnswerAttacksCountsDownAndDealsAWordNotAskedBefore()
+    public void ARightAnswerAttacksCountsDownAndDealsAWordNotAskedBefore()
     {
         var zombie = Pair(0, 2);
         zombie._ReselectedLevel(1);
@@ -201,7 +201,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job07And17_ClearingACategoryWinsSavesTheFlagRemovesZombiesAndShowsAnAd()
+    public void ClearingACategoryWinsSavesTheFlagRemovesZombiesAndShowsAnAd()
     {
         var zombie = Pair(3, 1);
         zombie._ReselectedLevel(8);
@@ -226,7 +226,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job08And17_AWrongAnswerEndsTheGameOnceWithTheMissedWordAndAnAd()
+    public void AWrongAnswerEndsTheGameOnceWithTheMissedWordAndAnAd()
     {
         var zombie = Pair(4, 0);
         zombie._ReselectedLevel(13);
@@ -252,7 +252,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job09_EndlessCountsUpAndSavesOnlyABeatenHighScore()
+    public void EndlessCountsUpAndSavesOnlyABeatenHighScore()
     {
         var prefs = Path.GetTempFileName();
         var zombie = Pair(2, 0, prefs);
@@ -285,7 +285,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job10_ReplayClearsTheLevelAndStartsTheSameCategoryAgain()
+    public void ReplayClearsTheLevelAndStartsTheSameCategoryAgain()
     {
         var zombie = Pair(2, 0);
         zombie._ReselectedLevel(15);
@@ -304,7 +304,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job11_BackToMenuClearsTheLevelWithoutANewRound()
+    public void BackToMenuClearsTheLevelWithoutANewRound()
     {
         var zombie = Pair(2, 0);
         zombie._ReselectedLevel(2);
@@ -318,7 +318,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job12_AttackButtonsChangeNeitherScoreNorState()
+    public void AttackButtonsChangeNeitherScoreNorState()
     {
         var zombie = Pair(2, 0);
         zombie._ReselectedLevel(2);
@@ -335,7 +335,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job13_TheCatalogShowsOneRowPerEntryMainThenMeaningAndDropsOldRows()
+    public void TheCatalogShowsOneRowPerEntryMainThenMeaningAndDropsOldRows()
     {
         var zombie = Pair(2, 0);
         zombie._Help(1);
@@ -353,7 +353,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job14_EndlessSharesAScreenshotAndACategoryTheLinkOnly()
+    public void EndlessSharesAScreenshotAndACategoryTheLinkOnly()
     {
         var zombie = Pair(2, 0);
         zombie._ReselectedLevel(3);
@@ -370,7 +370,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job15_LinksOpenTheirUrls()
+    public void LinksOpenTheirUrls()
     {
         var zombie = Load();
         var printed = Output(() => { zombie._Link(); zombie._RateUs(); zombie._MoreGame(); });
@@ -380,7 +380,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job16_ABeatenEndlessScoreReachesItsLeaderboard()
+    public void ABeatenEndlessScoreReachesItsLeaderboard()
     {
         var zombie = Pair(2, 0);
         zombie._ReselectedLevel(999);
@@ -392,7 +392,7 @@ public class GameTests
     }
 
     [Fact]
-    public void Job18_ZombiesSpawnOnlyWhileTheHoleIsOnAndStandUntilAWrongAnswer()
+    public void ZombiesSpawnOnlyWhileTheHoleIsOnAndStandUntilAWrongAnswer()
     {
         var zombie = Pair(2, 0);
         Program.RunFrames(3.1f);
