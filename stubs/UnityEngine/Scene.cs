@@ -53,11 +53,6 @@ namespace UnityEngine
             get { return gameObject.transform; }
         }
 
-        public T GetComponent<T>() where T : Component
-        {
-            return gameObject.GetComponent<T>();
-        }
-
         internal Component CopyTo(GameObject owner)
         {
             var copy = (Component)MemberwiseClone();
